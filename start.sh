@@ -1,0 +1,49 @@
+#!/bin/bash
+# Starts every web app of the project behind nginx and fastcgi-mono-server4 on 127.0.0.1:$PORT
+# (default 8080). Build first: dotnet build Backend.sln. Ctrl-C (or SIGTERM) stops only what it started.
+# Files that the apps name with Windows paths (d:\KsiegaGosci.log, ...) land in the current directory.
+set -e
+PORT=${PORT:-8080}
+here=$(cd "$(dirname "$0")" && pwd)
+run=$(mktemp -d)
+apps="001_WebApplication1:001_WebApplication1/src
+      002_JezykCS:002_JezykCS/src
+      006_ParaDemo:006_ParaDemo/src/ParaDemo"
+list=""
+for app in $apps; do list="$list,/${app%%:*}:$here/${app#*:}"; done
+
+cat > "$run/nginx.conf" <<CONF
+$([ "$(id -u)" = 0 ] && echo "user root;")
+daemon off;
+pid $run/nginx.pid;
+error_log $run/nginx.log;
+events {}
+http {
+    access_log off;
+    client_max_body_size 10m;
+    client_body_temp_path $run/body;
+    fastcgi_temp_path $run/fastcgi;
+    server {
+        listen 127.0.0.1:$PORT;
+        location / {
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_param PATH_INFO "";
+            fastcgi_pass unix:$run/fastcgi.sock;
+        }
+    }
+}
+CONF
+
+pids=""
+trap 'kill $pids 2>/dev/null; rm -rf "$run"' EXIT
+trap 'exit 0' INT TERM
+fastcgi-mono-server4 --applications="${list#,}" --socket=unix --filename="$run/fastcgi.sock" &
+pids="$pids $!"
+nginx -c "$run/nginx.conf" &
+pids="$pids $!"
+
+for app in $apps; do
+    for page in "$here/${app#*:}"/*.aspx; do echo "http://127.0.0.1:$PORT/${app%%:*}/$(basename "$page")"; done
+done
+wait

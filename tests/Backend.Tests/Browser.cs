@@ -1,0 +1,48 @@
+using System.Net;
+using System.Text.RegularExpressions;
+
+namespace Backend.Tests;
+
+/// <summary>A browser's part in Web Forms: keeps cookies, follows redirects and posts a page's hidden fields back.</summary>
+public class Browser
+{
+    readonly string baseUrl;
+    readonly HttpClient http;
+    public readonly CookieContainer Cookies = new();
+    public Uri Address;
+    public HttpStatusCode Status;
+    public string Html = "";
+    Dictionary<string, string> hidden = new();
+
+    public Browser(Host host)
+    {
+        baseUrl = host.Url;
+        http = new HttpClient(new HttpClientHandler { CookieContainer = Cookies });
+    }
+
+    public Task<string> Get(string path) => Send(new HttpRequestMessage(HttpMethod.Get, baseUrl + path));
+
+    /// <summary>Posts the current page back with its hidden fields and the given fields (a clicked button is one of them).</summary>
+    public Task<string> Post(params (string Name, string Value)[] fields) => Send(new HttpRequestMessage(HttpMethod.Post, Address)
+    {
+        Content = new FormUrlEncodedContent(hidden.Select(f => KeyValuePair.Create(f.Key, f.Value))
+            .Where(f => !fields.Any(p => p.Name == f.Key)).Concat(fields.Select(f => KeyValuePair.Create(f.Name, f.Value))))
+    });
+
+    async Task<string> Send(HttpRequestMessage request)
+    {
+        var response = await http.SendAsync(request);
+        Status = response.StatusCode;
+        Address = response.RequestMessage.RequestUri;
+        Html = await response.Content.ReadAsStringAsync();
+        foreach (Match m in Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+            hidden[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+        return Html;
+    }
+
+    /// <summary>The inner HTML of the element with this id.</summary>
+    public string Inner(string id) => Regex.Match(Html, $"<(\\w+)[^>]* id=\"{id}\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline).Groups[2].Value;
+
+    /// <summary>The value of the text box with this id.</summary>
+    public string Value(string id) => WebUtility.HtmlDecode(Regex.Match(Html, $"<input[^>]* value=\"([^\"]*)\"[^>]* id=\"{id}\"").Groups[1].Value);
+}
