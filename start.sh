@@ -1,13 +1,15 @@
 #!/bin/bash
 # Starts every web app of the project behind nginx and fastcgi-mono-server4 on 127.0.0.1:$PORT
-# (default 8080). Build first: dotnet build Backend.sln. Ctrl-C (or SIGTERM) stops only what it started.
+# (default 8080), and the WCF service UslugaWpisy of 004 on 127.0.0.1:$WCF_PORT (default PORT+1). Build first: dotnet build Backend.sln. Ctrl-C (or SIGTERM) stops only what it started.
 # Files that the apps name with Windows paths (d:\KsiegaGosci.log, ...) land in the current directory.
 set -e
 PORT=${PORT:-8080}
+WCF_PORT=${WCF_PORT:-$((PORT + 1))}
 here=$(cd "$(dirname "$0")" && pwd)
 run=$(mktemp -d)
 apps="001_WebApplication1:001_WebApplication1/src
       002_JezykCS:002_JezykCS/src
+      003_KsiegaGosci:003_KsiegaGosci/src
       006_ParaDemo:006_ParaDemo/src/ParaDemo"
 list=""
 for app in $apps; do list="$list,/${app%%:*}:$here/${app#*:}"; done
@@ -41,6 +43,8 @@ trap 'exit 0' INT TERM
 fastcgi-mono-server4 --applications="${list#,}" --socket=unix --filename="$run/fastcgi.sock" &
 pids="$pids $!"
 nginx -c "$run/nginx.conf" &
+pids="$pids $!"
+mono "$here/004_WpisyBibliotekaUslug/host/bin/WpisyHost.exe" "$WCF_PORT" &
 pids="$pids $!"
 
 for app in $apps; do

@@ -2,6 +2,7 @@ using System;
 using System.Web;
 using System.Web.SessionState;
 using System.IO;
+using Wpisy_BibliotekaUslug;
 
 namespace KsiegaGosci
 {

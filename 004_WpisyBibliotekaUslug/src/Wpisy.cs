@@ -13,6 +13,11 @@ public class Wpisy
 	string nazwaPlikuXml;
 	List<Wpis> wpisy = new List<Wpis>();
 	public bool ZapiszDoPlikuPoKażdymDodaniuWpisu = true;
+	// Wpisy tylko w pamięci: bez odczytu i zapisu pliku
+	public Wpisy()
+	{
+		ZapiszDoPlikuPoKażdymDodaniuWpisu = false;
+	}
 	public Wpisy(string nazwaPlikuXml)
 	{
 		this.nazwaPlikuXml = nazwaPlikuXml;

@@ -35,7 +35,7 @@ public sealed class Host : IDisposable
         }
     }
 
-    static int FreePort()
+    public static int FreePort()
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
