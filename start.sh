@@ -10,7 +10,8 @@ run=$(mktemp -d)
 apps="001_WebApplication1:001_WebApplication1/src
       002_JezykCS:002_JezykCS/src
       003_KsiegaGosci:003_KsiegaGosci/src
-      006_ParaDemo:006_ParaDemo/src/ParaDemo"
+      006_ParaDemo:006_ParaDemo/src/ParaDemo
+      007_Zegar:007_Zegar/src"
 list=""
 for app in $apps; do list="$list,/${app%%:*}:$here/${app#*:}"; done
 

@@ -23,11 +23,21 @@ public class Browser
     public Task<string> Get(string path) => Send(new HttpRequestMessage(HttpMethod.Get, baseUrl + path));
 
     /// <summary>Posts the current page back with its hidden fields and the given fields (a clicked button is one of them).</summary>
-    public Task<string> Post(params (string Name, string Value)[] fields) => Send(new HttpRequestMessage(HttpMethod.Post, Address)
+    public Task<string> Post(params (string Name, string Value)[] fields) => Send(Form(fields));
+
+    /// <summary>An UpdatePanel's partial postback, as its script sends it: ScriptManager1 names the panel and the control.</summary>
+    public Task<string> PartialPost(string panel, string control, params (string Name, string Value)[] fields)
+    {
+        var request = Form([.. fields, ("ScriptManager1", panel + "|" + control), ("__ASYNCPOST", "true")]);
+        request.Headers.Add("X-MicrosoftAjax", "Delta=true");
+        return Send(request);
+    }
+
+    HttpRequestMessage Form((string Name, string Value)[] fields) => new(HttpMethod.Post, Address)
     {
         Content = new FormUrlEncodedContent(hidden.Select(f => KeyValuePair.Create(f.Key, f.Value))
             .Where(f => !fields.Any(p => p.Name == f.Key)).Concat(fields.Select(f => KeyValuePair.Create(f.Name, f.Value))))
-    });
+    };
 
     async Task<string> Send(HttpRequestMessage request)
     {
@@ -37,6 +47,8 @@ public class Browser
         Html = await response.Content.ReadAsStringAsync();
         foreach (Match m in Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
             hidden[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+        foreach (Match m in Regex.Matches(Html, @"\|hiddenField\|([^|]+)\|([^|]*)\|"))
+            hidden[m.Groups[1].Value] = m.Groups[2].Value;
         return Html;
     }
 
