@@ -10,6 +10,7 @@ run=$(mktemp -d)
 apps="001_WebApplication1:001_WebApplication1/src
       002_JezykCS:002_JezykCS/src
       003_KsiegaGosci:003_KsiegaGosci/src
+      005_Zdjecia:005_Zdjecia/src
       006_ParaDemo:006_ParaDemo/src/ParaDemo
       007_Zegar:007_Zegar/src"
 list=""
@@ -38,6 +39,10 @@ http {
 }
 CONF
 
+# 005_Zdjecia's database, made from App_Data/Zdjecia.sql when missing
+db="$here/005_Zdjecia/src/App_Data/Zdjecia.sdf"
+[ -f "$db" ] || sqlite3 "$db" < "$here/005_Zdjecia/src/App_Data/Zdjecia.sql"
+
 pids=""
 trap 'kill $pids 2>/dev/null; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM
@@ -46,6 +51,9 @@ pids="$pids $!"
 nginx -c "$run/nginx.conf" &
 pids="$pids $!"
 mono "$here/004_WpisyBibliotekaUslug/host/bin/WpisyHost.exe" "$WCF_PORT" &
+pids="$pids $!"
+# the mail of 005_Zdjecia (its web.config names 127.0.0.1:2525) lands in ./Poczta
+dotnet "$here/stubs/Poczta/bin/Poczta.dll" 2525 &
 pids="$pids $!"
 
 for app in $apps; do

@@ -52,8 +52,11 @@ public class Browser
         return Html;
     }
 
-    /// <summary>The inner HTML of the element with this id.</summary>
-    public string Inner(string id) => Regex.Match(Html, $"<(\\w+)[^>]* id=\"{id}\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline).Groups[2].Value;
+    /// <summary>The inner HTML of the element with this id (or this id inside naming containers).</summary>
+    public string Inner(string id) => Regex.Match(Html, $"<(\\w+)[^>]* id=\"([^\"]*_)?{id}\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline).Groups[3].Value;
+
+    /// <summary>The full name of the current page's input whose name ends with $suffix (a control in naming containers).</summary>
+    public string Field(string suffix) => Regex.Match(Html, $"name=\"([^\"]*\\${suffix})\"").Groups[1].Value;
 
     /// <summary>The value of the text box with this id.</summary>
     public string Value(string id) => WebUtility.HtmlDecode(Regex.Match(Html, $"<input[^>]* value=\"([^\"]*)\"[^>]* id=\"{id}\"").Groups[1].Value);
