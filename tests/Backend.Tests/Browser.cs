@@ -33,11 +33,21 @@ public class Browser
         return Send(request);
     }
 
-    HttpRequestMessage Form((string Name, string Value)[] fields) => new(HttpMethod.Post, Address)
+    /// <summary>Posts the current page back as multipart/form-data with a file in the given field.</summary>
+    public Task<string> PostFile(string field, string fileName, byte[] bytes, params (string Name, string Value)[] fields)
     {
-        Content = new FormUrlEncodedContent(hidden.Select(f => KeyValuePair.Create(f.Key, f.Value))
-            .Where(f => !fields.Any(p => p.Name == f.Key)).Concat(fields.Select(f => KeyValuePair.Create(f.Name, f.Value))))
-    };
+        var content = new MultipartFormDataContent();
+        foreach (var f in With(fields)) content.Add(new StringContent(f.Value), f.Key);
+        var file = new ByteArrayContent(bytes);
+        file.Headers.ContentDisposition = new("form-data") { Name = $"\"{field}\"", FileName = $"\"{fileName}\"" };
+        content.Add(file);
+        return Send(new HttpRequestMessage(HttpMethod.Post, Address) { Content = content });
+    }
+
+    HttpRequestMessage Form((string Name, string Value)[] fields) => new(HttpMethod.Post, Address) { Content = new FormUrlEncodedContent(With(fields)) };
+
+    IEnumerable<KeyValuePair<string, string>> With((string Name, string Value)[] fields) =>
+        hidden.Where(f => !fields.Any(p => p.Name == f.Key)).Concat(fields.Select(f => KeyValuePair.Create(f.Name, f.Value)));
 
     async Task<string> Send(HttpRequestMessage request)
     {
