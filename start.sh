@@ -1,6 +1,8 @@
 #!/bin/bash
 # Starts every web app of the project behind nginx and fastcgi-mono-server4 on 127.0.0.1:$PORT
-# (default 8080), and the WCF service UslugaWpisy of 004 on 127.0.0.1:$WCF_PORT (default PORT+1). Build first: dotnet build Backend.sln. Ctrl-C (or SIGTERM) stops only what it started.
+# (default 8080), the WCF service UslugaWpisy of 004 on 127.0.0.1:$WCF_PORT (default PORT+1) and the
+# mail stand-in on 127.0.0.1:2525. Build first: dotnet build Backend.slnx. Ctrl-C (or SIGTERM) stops
+# only what it started.
 # Files that the apps name with Windows paths (d:\KsiegaGosci.log, ...) land in the current directory.
 set -e
 PORT=${PORT:-8080}

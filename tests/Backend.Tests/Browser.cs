@@ -55,6 +55,7 @@ public class Browser
         Status = response.StatusCode;
         Address = response.RequestMessage.RequestUri;
         Html = await response.Content.ReadAsStringAsync();
+        if (!request.Headers.Contains("X-MicrosoftAjax")) hidden.Clear();
         foreach (Match m in Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
             hidden[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
         foreach (Match m in Regex.Matches(Html, @"\|hiddenField\|([^|]+)\|([^|]*)\|"))

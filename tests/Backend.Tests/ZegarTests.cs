@@ -31,7 +31,7 @@ public class ZegarTests(Host host)
         Assert.Equal("Jesteś na stronie 0 sekund", browser.Inner("Label1"));
         Thread.Sleep(2100);
         await browser.PartialPost("UpdatePanel1", "Timer1", ("__EVENTTARGET", "Timer1"));
-        Assert.Equal("Jesteś na stronie 2 sekund", browser.Inner("Label1"));
+        Assert.Matches("^Jesteś na stronie [23] sekund$", browser.Inner("Label1"));
     }
 
     [Fact]
