@@ -26,6 +26,7 @@ error_log $run/nginx.log;
 events {}
 http {
     access_log off;
+    charset utf-8;
     client_max_body_size 10m;
     client_body_temp_path $run/body;
     fastcgi_temp_path $run/fastcgi;

@@ -11,6 +11,7 @@ public class Browser
     public readonly CookieContainer Cookies = new();
     public Uri Address;
     public HttpStatusCode Status;
+    public string Charset;
     public string Html = "";
     Dictionary<string, string> hidden = new();
 
@@ -53,6 +54,7 @@ public class Browser
     {
         var response = await http.SendAsync(request);
         Status = response.StatusCode;
+        Charset = response.Content.Headers.ContentType?.CharSet;
         Address = response.RequestMessage.RequestUri;
         Html = await response.Content.ReadAsStringAsync();
         if (!request.Headers.Contains("X-MicrosoftAjax")) hidden.Clear();

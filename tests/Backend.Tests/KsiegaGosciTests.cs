@@ -49,6 +49,7 @@ public class KsiegaGosciTests(Host host)
         await browser.Post(("TextBox1", ""), ("TextBox2", "Bez imienia"), ("Button1", "Dodaj wpis"));
         Assert.Equal(before, Regex.Matches(browser.Html, "Dodano dnia").Count);
         Assert.Contains("Podaj imię.", browser.Inner("ValidationSummary1"));
+        Assert.Equal("utf-8", browser.Charset);
     }
 
     [Fact]
