@@ -1,4 +1,3 @@
-using System.Net;
 using System.Text.RegularExpressions;
 
 namespace Backend.Tests;
@@ -20,9 +19,11 @@ public class ZdjeciaGaleriaTests(Host host)
         return browser.Inner("Label1");
     }
 
-    // Width and height from a JPEG's start-of-frame segment.
-    static (int, int) Size(byte[] jpeg)
+    // Width and height of the thumbnail the page shows, from its JPEG start-of-frame segment.
+    async Task<(int, int)> ThumbnailSize(Browser browser)
     {
+        string thumbnail = Regex.Match(browser.Html, "id=\"[^\"]*Image1\" src=\"([^\"]+)\"").Groups[1].Value;
+        byte[] jpeg = await new HttpClient().GetByteArrayAsync(host.Url + App + thumbnail);
         int i = 2;
         while (jpeg[i + 1] != 0xC0) i += 2 + (jpeg[i + 2] << 8 | jpeg[i + 3]);
         return (jpeg[i + 7] << 8 | jpeg[i + 8], jpeg[i + 5] << 8 | jpeg[i + 6]);
@@ -40,12 +41,10 @@ public class ZdjeciaGaleriaTests(Host host)
         var browser = await User(host);
         var id = Regex.Match(await Upload(browser, "poziome.jpg", Jpeg("poziome.jpg")), "Plik został pomyślnie przesłany.*Unikalny identyfikator zdjęcia: (\\d+)");
         Assert.True(id.Success, browser.Html);
-        var thumbnail = Regex.Match(browser.Html, "id=\"[^\"]*Image1\" src=\"([^\"]+)\"").Groups[1].Value;
-        Assert.Equal((200, 100), Size(await new HttpClient().GetByteArrayAsync(host.Url + App + thumbnail)));
+        Assert.Equal((200, 100), await ThumbnailSize(browser));
 
         Assert.Contains($"Unikalny identyfikator zdjęcia: {int.Parse(id.Groups[1].Value) + 1}", await Upload(browser, "pionowe.jpg", Jpeg("pionowe.jpg"), isPublic: false));
-        thumbnail = Regex.Match(browser.Html, "id=\"[^\"]*Image1\" src=\"([^\"]+)\"").Groups[1].Value;
-        Assert.Equal((80, 200), Size(await new HttpClient().GetByteArrayAsync(host.Url + App + thumbnail)));
+        Assert.Equal((80, 200), await ThumbnailSize(browser));
         Assert.Equal(2, (await Grid(browser)).Length);
     }
 
