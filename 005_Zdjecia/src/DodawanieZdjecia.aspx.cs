@@ -20,6 +20,8 @@ namespace Zdjecia
         private const string katalogNaMiniatury = @"~/Zdjecia_Miniatury";
         private const int rozmiarMiniatury = 200;
 
+        private static readonly object blokadaNowegoID = new object();   //nowe ID i zapis zdjęcia w bazie - po jednym przesłaniu naraz
+
         ZdjeciaDataContext bazaDanych = new ZdjeciaDataContext();
 
         protected void Page_Load(object sender, EventArgs e)
@@ -51,11 +53,11 @@ namespace Zdjecia
                 rozmiarPliku = FileUpload1.PostedFile.ContentLength;
                 if (rozmiarPliku > maksymalnyRozmiarPliku)
                 {
-                    Label1.Text = Label1.Text + "<BR><FONT COLOR=magenta>Plik " + nazwaPliku + " jest zbyt duży (" + rozmiarPliku + " bajtów) .</FONT>";
+                    Label1.Text = Label1.Text + "<BR><FONT COLOR=magenta>Plik " + HttpUtility.HtmlEncode(nazwaPliku) + " jest zbyt duży (" + rozmiarPliku + " bajtów) .</FONT>";
                     return;
                 }
 
-                string czasUmieszczeniaZdjecia = DateTime.Now.ToString().Replace(':', '_');
+                string czasUmieszczeniaZdjecia = DateTime.Now.ToString().Replace(':', '_').Replace('/', '-');
                 string uzytkownik = HttpContext.Current.User.Identity.Name;
 
                 //tworzenie prefiksu unikalnej nazwy pliku
@@ -66,7 +68,7 @@ namespace Zdjecia
                 try
                 {
                     FileUpload1.SaveAs(CałaŚcieżkaPrzesłanegoPliku);
-                    Label1.Text = Label1.Text + "<BR><FONT COLOR=green>Plik został pomyślnie przesłany i zapisany jako " + CałaŚcieżkaPrzesłanegoPliku + " (rozmiar pliku: " + rozmiarPliku + " bajtów).</FONT>";
+                    Label1.Text = Label1.Text + "<BR><FONT COLOR=green>Plik został pomyślnie przesłany i zapisany jako " + HttpUtility.HtmlEncode(CałaŚcieżkaPrzesłanegoPliku) + " (rozmiar pliku: " + rozmiarPliku + " bajtów).</FONT>";
 
                     //przygotowujemy ścieżkę pliku na miniaturę
                     string katalogNaMiniaturyDlaKategorii = Path.Combine(katalogNaMiniatury, DropDownList1.SelectedValue);
@@ -87,32 +89,36 @@ namespace Zdjecia
                     Image1.Visible = true;
                     Label2.Visible = true;
 
-                    int noweID;
-                    if (bazaDanych.Zdjecies.Count() == 0) noweID = 0;
-                    else noweID = bazaDanych.Zdjecies.Max(zdjecie => zdjecie.ID) + 1;
-
-                    //zapis informacji o zdjęciu do bazy danych
-                    Zdjecie noweZdjecie = new Zdjecie()
+                    Zdjecie noweZdjecie;
+                    lock (blokadaNowegoID)
                     {
-                        ID = noweID,
-                        ŚcieżkaPliku = CałaŚcieżkaPrzesłanegoPliku,
-                        ŚcieżkaPlikuMiniatury = ścieżkaPlikuMiniatury,
-                        Kategoria = DropDownList1.SelectedValue,
-                        NazwaUżytkownika = uzytkownik,
-                        DataUmieszczeniaWZbiorze = DateTime.Now,
-                        Opis = TextBox1.Text,
-                        Publiczne = CheckBox1.Checked,
-                        Szerokość = szerMiniatury,
-                        Wysokość = wysMiniatury
-                    };
-                    bazaDanych.Zdjecies.InsertOnSubmit(noweZdjecie);
-                    bazaDanych.SubmitChanges();
+                        int noweID;
+                        if (bazaDanych.Zdjecies.Count() == 0) noweID = 0;
+                        else noweID = bazaDanych.Zdjecies.Max(zdjecie => zdjecie.ID) + 1;
+
+                        //zapis informacji o zdjęciu do bazy danych
+                        noweZdjecie = new Zdjecie()
+                        {
+                            ID = noweID,
+                            ŚcieżkaPliku = CałaŚcieżkaPrzesłanegoPliku,
+                            ŚcieżkaPlikuMiniatury = ścieżkaPlikuMiniatury,
+                            Kategoria = DropDownList1.SelectedValue,
+                            NazwaUżytkownika = uzytkownik,
+                            DataUmieszczeniaWZbiorze = DateTime.Now,
+                            Opis = TextBox1.Text,
+                            Publiczne = CheckBox1.Checked,
+                            Szerokość = szerMiniatury,
+                            Wysokość = wysMiniatury
+                        };
+                        bazaDanych.Zdjecies.InsertOnSubmit(noweZdjecie);
+                        bazaDanych.SubmitChanges();
+                    }
 
                     Label1.Text = Label1.Text + "<FONT COLOR=green> Unikalny identyfikator zdjęcia: " + noweZdjecie.ID + "</FONT>";
                 }
                 catch (Exception ex)
                 {
-                    Label1.Text = Label1.Text + "<BR><FONT COLOR=red>Błąd podczas przesyłania: " + ex.Message + ".</FONT>";
+                    Label1.Text = Label1.Text + "<BR><FONT COLOR=red>Błąd podczas przesyłania: " + HttpUtility.HtmlEncode(ex.Message) + ".</FONT>";
                 }
             }
             else
@@ -123,26 +129,30 @@ namespace Zdjecia
         private static void PrzygorujMiniature(string nazwaOryginalnegoPliku, string nazwaPlikuMiniatury, out int szerokość, out int wysokość)
         {
             //standardowe użycie biblioteki GDI+
-            Bitmap orygBitmapa = new Bitmap(nazwaOryginalnegoPliku);
-            if (orygBitmapa.Width > orygBitmapa.Height)
+            using (Bitmap orygBitmapa = new Bitmap(nazwaOryginalnegoPliku))
             {
-                szerokość = rozmiarMiniatury;
-                wysokość = rozmiarMiniatury * orygBitmapa.Height / orygBitmapa.Width;
+                if (orygBitmapa.Width > orygBitmapa.Height)
+                {
+                    szerokość = rozmiarMiniatury;
+                    wysokość = rozmiarMiniatury * orygBitmapa.Height / orygBitmapa.Width;
+                }
+                else
+                {
+                    wysokość = rozmiarMiniatury;
+                    szerokość = rozmiarMiniatury * orygBitmapa.Width / orygBitmapa.Height;
+                }
+                using (Bitmap bitmapa = new Bitmap(szerokość, wysokość))
+                {
+                    using (Graphics gfx = Graphics.FromImage(bitmapa))
+                    {
+                        gfx.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                        gfx.SmoothingMode = SmoothingMode.AntiAlias;
+                        gfx.PixelOffsetMode = PixelOffsetMode.HighQuality;
+                        gfx.DrawImage(orygBitmapa, 0, 0, szerokość, wysokość);
+                    }
+                    bitmapa.Save(nazwaPlikuMiniatury, ImageFormat.Jpeg);
+                }
             }
-            else
-            {
-                wysokość = rozmiarMiniatury;
-                szerokość = rozmiarMiniatury * orygBitmapa.Width / orygBitmapa.Height;
-            }
-            Bitmap bitmapa = new Bitmap(szerokość, wysokość);
-            using (Graphics gfx = Graphics.FromImage(bitmapa))
-            {
-                gfx.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                gfx.SmoothingMode = SmoothingMode.AntiAlias;
-                gfx.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                gfx.DrawImage(orygBitmapa, 0, 0, szerokość, wysokość);
-            }
-            bitmapa.Save(nazwaPlikuMiniatury, ImageFormat.Jpeg);
         }
     }
 }

@@ -22,13 +22,15 @@ namespace Zdjecia
             string nazwaPlikuOryg = (string)e.CommandArgument;
 
             //kopiujemy tylko pliki zdjęć zapisanych w bazie danych
+            int idZdjecia;
             using (ZdjeciaDataContext bazaDanych = new ZdjeciaDataContext())
             {
                 if (string.IsNullOrEmpty(nazwaPlikuOryg) || !bazaDanych.Zdjecies.Any(zdjecie => zdjecie.ŚcieżkaPliku == nazwaPlikuOryg)) return;
+                idZdjecia = bazaDanych.Zdjecies.Where(zdjecie => zdjecie.ŚcieżkaPliku == nazwaPlikuOryg).ToList()[0].ID;
             }
 
             string rozszerzenie = Path.GetExtension(nazwaPlikuOryg);
-            string nwazaPlikuRel = "zdjecie" + rozszerzenie;            
+            string nwazaPlikuRel = "zdjecie" + idZdjecia + rozszerzenie;     //osobny plik dla każdego zdjęcia
 
             //kopia zdjęcia ze ścieżki bezwzględnej do katalogu bieżącej aplikacji
             File.Copy(nazwaPlikuOryg, Server.MapPath(nwazaPlikuRel), true);

@@ -49,11 +49,12 @@ public class ZdjeciaGaleriaTests(Host host)
     }
 
     [Fact]
-    public async Task No_file_a_text_file_or_a_file_over_2_MB_saves_nothing()
+    public async Task No_file_a_text_file_a_file_over_2_MB_or_not_an_image_saves_nothing()
     {
         var browser = await User(host);
         Assert.Contains("Musisz najpierw wybrać plik", await Upload(browser, "", []));
         Assert.Contains("Plik nie ma rozszerzenia wskazującego na plik graficzny", await Upload(browser, "opis.txt", "tekst"u8.ToArray()));
+        Assert.Contains("] wykres x&lt;y.jpg", await Upload(browser, "wykres x<y.jpg", [1, 2, 3]));
         Assert.Contains("jest zbyt duży (2097153 bajtów)", await Upload(browser, "duze.jpg", new byte[2 * 1024 * 1024 + 1]));
         Assert.Empty(await Grid(browser));
     }
@@ -77,8 +78,17 @@ public class ZdjeciaGaleriaTests(Host host)
 
         string button = buttons["publiczne " + tag];
         await browser.Post((button + ".x", "5"), (button + ".y", "5"), (browser.Field("DropDownList1"), "Zwierzeta"));
-        Assert.Equal(App + "zdjecie.jpg", browser.Address.AbsolutePath);
-        Assert.Equal(Jpeg("poziome.jpg"), await new HttpClient().GetByteArrayAsync(browser.Address));
+        var first = browser.Address;
+        Assert.Matches("^" + App + "zdjecie\\d+\\.jpg$", first.AbsolutePath);
+        Assert.Equal(Jpeg("poziome.jpg"), await new HttpClient().GetByteArrayAsync(first));
+
+        // Another photo with the same extension, opened meanwhile, leaves the first one's address alone.
+        await browser.Get(App + "PrzegladanieZdjec.aspx");
+        await browser.Post((browser.Field("DropDownList1"), "Ludzie"), ("__EVENTTARGET", browser.Field("DropDownList1")));
+        button = Regex.Match(browser.Html, $"<input type=\"image\" name=\"([^\"]+)\"[^>]* title=\"ludzie {tag}\"").Groups[1].Value;
+        await browser.Post((button + ".x", "5"), (button + ".y", "5"), (browser.Field("DropDownList1"), "Ludzie"));
+        Assert.Equal(Jpeg("pionowe.jpg"), await new HttpClient().GetByteArrayAsync(browser.Address));
+        Assert.Equal(Jpeg("poziome.jpg"), await new HttpClient().GetByteArrayAsync(first));
     }
 
     [Fact]
