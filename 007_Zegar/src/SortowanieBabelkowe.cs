@@ -17,7 +17,13 @@ namespace Zegar
         protected System.Web.UI.UpdateProgress UpdateProgress1;
         protected void BtnSortujClick(object sender, EventArgs e)
         {
-            var liczbaElementow = int.Parse(txtLiczby.Text);
+            int liczbaElementow;
+            if (!int.TryParse(txtLiczby.Text, out liczbaElementow) || liczbaElementow < 0)
+            {
+                lblOriginalneLiczby.Text = string.Empty;
+                lblWynik.Text = "Nieprawidłowa wartość";
+                return;
+            }
 
             var r = new Random();
 

@@ -67,5 +67,9 @@ public class ZegarTests(Host host)
         Assert.NotEqual(Enumerable.Range(0, 120), shuffled);
         static string Line(int start, int count) => string.Concat(Enumerable.Range(start, count).Select(n => n + ","));
         Assert.Equal(["<b>Posortowane liczby:</b>", Line(0, 50), Line(50, 50), Line(100, 20)], browser.Inner("lblWynik").Split("<br />"));
+
+        await browser.PartialPost("UpdatePanel1", "btnSortuj", ("txtLiczby", ""), ("btnSortuj", "Sortuj"));
+        Assert.Equal("Nieprawidłowa wartość", browser.Inner("lblWynik"));
+        Assert.Equal("", browser.Inner("lblOriginalneLiczby"));
     }
 }
