@@ -26,7 +26,8 @@ public class Wpisy
 	public void Dodaj(Wpis nowyWpis)
 	{
 		wpisy.Add(nowyWpis);
-		if (ZapiszDoPlikuPoKażdymDodaniuWpisu) ZapiszDoPlikuXml();
+		if (ZapiszDoPlikuPoKażdymDodaniuWpisu && !ZapiszDoPlikuXml())
+			throw new IOException("Nie udało się zapisać wpisów do pliku " + nazwaPlikuXml);
 	}
 	// Odczytuje z pliku XML
 	private bool CzytajZPlikuXml(string nazwaPlikuXml)

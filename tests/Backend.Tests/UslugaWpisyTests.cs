@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Net;
 using System.Text;
 using System.Xml.Linq;
 
@@ -12,6 +13,14 @@ public class UslugaWpisyTests(Host host)
     /// <summary>Calls an operation of IUslugaWpisy with a SOAP 1.1 envelope, as a BasicHttpBinding client does.</summary>
     static async Task<XElement> Call(int port, string operation, params XElement[] arguments)
     {
+        var response = await Send(port, operation, arguments);
+        var answer = XDocument.Parse(await response.Content.ReadAsStringAsync());
+        Assert.True(response.IsSuccessStatusCode, answer.ToString());
+        return answer.Descendants(T + operation + "Response").Single();
+    }
+
+    static Task<HttpResponseMessage> Send(int port, string operation, params XElement[] arguments)
+    {
         var envelope = new XElement(XName.Get("Envelope", "http://schemas.xmlsoap.org/soap/envelope/"),
             new XElement(XName.Get("Body", "http://schemas.xmlsoap.org/soap/envelope/"), new XElement(T + operation, arguments)));
         var request = new HttpRequestMessage(HttpMethod.Post, $"http://127.0.0.1:{port}/UslugaWpisy")
@@ -19,10 +28,18 @@ public class UslugaWpisyTests(Host host)
             Content = new StringContent(envelope.ToString(), Encoding.UTF8, "text/xml")
         };
         request.Headers.Add("SOAPAction", $"\"http://tempuri.org/IUslugaWpisy/{operation}\"");
-        var response = await new HttpClient().SendAsync(request);
-        var answer = XDocument.Parse(await response.Content.ReadAsStringAsync());
-        Assert.True(response.IsSuccessStatusCode, answer.ToString());
-        return answer.Descendants(T + operation + "Response").Single();
+        return new HttpClient().SendAsync(request);
+    }
+
+    /// <summary>A second host of the service, in the given working folder, until the test kills it.</summary>
+    Process StartHost(string workDir, int port)
+    {
+        var process = Process.Start(new ProcessStartInfo("mono", [Path.Combine(host.Root, "004_WpisyBibliotekaUslug/host/bin/WpisyHost.exe"), port.ToString()])
+        {
+            WorkingDirectory = workDir, RedirectStandardOutput = true
+        });
+        process.StandardOutput.ReadLine();
+        return process;
     }
 
     static XElement Wpis(string name, string text) => new XElement(T + "nowyWpis",
@@ -48,15 +65,27 @@ public class UslugaWpisyTests(Host host)
     {
         await Call(host.WcfPort, "DodajWpis", Wpis("Trwały", "Zapisany w pliku"));
         int port = Host.FreePort();
-        var restarted = Process.Start(new ProcessStartInfo("mono", [Path.Combine(host.Root, "004_WpisyBibliotekaUslug/host/bin/WpisyHost.exe"), port.ToString()])
-        {
-            WorkingDirectory = host.WorkDir, RedirectStandardOutput = true
-        });
+        var restarted = StartHost(host.WorkDir, port);
         try
         {
-            restarted.StandardOutput.ReadLine();
             Assert.Contains("Trwały", Names(await Call(port, "PobierzWszystkieWpisy")));
         }
         finally { restarted.Kill(); }
+    }
+
+    [Fact]
+    public async Task An_entry_that_cannot_be_saved_is_answered_with_a_fault()
+    {
+        var workDir = Directory.CreateTempSubdirectory("wpisy-").FullName;
+        Directory.CreateDirectory(Path.Combine(workDir, @"d:\wpisy.xml"));  // the file's name is taken, so saving fails
+        int port = Host.FreePort();
+        var service = StartHost(workDir, port);
+        try
+        {
+            var response = await Send(port, "DodajWpis", Wpis("Ala", "Niezapisany"));
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+            Assert.Contains("Fault", await response.Content.ReadAsStringAsync());
+        }
+        finally { service.Kill(); Directory.Delete(workDir, true); }
     }
 }
