@@ -448,7 +448,7 @@ namespace JezykCS
 		{
 			get
 			{
-				return zwrocObiekt(0);
+				return obiekt;
 			}
 			set
 			{
@@ -613,7 +613,7 @@ namespace JezykCS
 
 		long silnia(byte arg)
 		{
-			if (arg == 0) return 0;
+			if (arg == 0) return 1;
 			long result = 1;
 			// For arg 5 this gives 1*2*3*4*5 = 120. The product exceeds the long range past 20 and
 			// wraps silently.
@@ -655,7 +655,7 @@ namespace JezykCS
 			}
 			catch (ArithmeticException ex)		// Procedura obsługi wyjątków dotyczących arytmetyki
 			{
-				Label1.Text += "<br /><font color=red>Błąd arytmetyki (" + ex.Message + ")</font>";
+				Label6.Text += "<br /><font color=red>Błąd arytmetyki (" + ex.Message + ")</font>";
 			}
 			catch (Exception ex)				// Procedura obsługi innych wyjątków
 			{
