@@ -12,6 +12,7 @@ namespace KsiegaGosci
         public const string nazwaZmiennej_NazwaUżytkownika = "nazwaUżytkownika";
 
         const string nazwaPliku_Log = @"d:\KsiegaGosci.log";
+        static readonly object blokadaPlikuLog = new object();
 
         protected void Application_Start(object sender, EventArgs e)
         {
@@ -55,14 +56,18 @@ namespace KsiegaGosci
 
         public static void DopiszDoPlikuLog(String informacja)
         {
-            // The whole log is copied to the backup before every line, so the backup lags the log
-            // by one line.
-            if (File.Exists(nazwaPliku_Log))
-                File.Copy(nazwaPliku_Log, @"d:\KsiegaGosci.log.bak", overwrite: true);
+            // One writer at a time: sessions that start at the same moment wait their turn.
+            lock (blokadaPlikuLog)
+            {
+                // The whole log is copied to the backup before every line, so the backup lags the log
+                // by one line.
+                if (File.Exists(nazwaPliku_Log))
+                    File.Copy(nazwaPliku_Log, @"d:\KsiegaGosci.log.bak", overwrite: true);
 
-            // The writer is disposed after each line, so the file stays closed between events.
-            using (StreamWriter log = new StreamWriter(nazwaPliku_Log, append: true))
-                log.WriteLine(DateTime.Now.ToString() + ": " + informacja);
+                // The writer is disposed after each line, so the file stays closed between events.
+                using (StreamWriter log = new StreamWriter(nazwaPliku_Log, append: true))
+                    log.WriteLine(DateTime.Now.ToString() + ": " + informacja);
+            }
         }
     }
 }
