@@ -17,7 +17,7 @@ namespace KsiegaGosci
         protected void Page_Load(object sender, EventArgs e)
         {
             // All visitors share one list held in application state under the key Global uses.
-            wpisy = (Wpisy) Application["wpisy"];
+            wpisy = (Wpisy) Application[Global.nazwaZmiennej_Wpisy];
 
             WyświetlanieWpisów(odwróćKolejność: true);
         }

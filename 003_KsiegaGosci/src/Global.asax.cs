@@ -62,7 +62,7 @@ namespace KsiegaGosci
                 // The whole log is copied to the backup before every line, so the backup lags the log
                 // by one line.
                 if (File.Exists(nazwaPliku_Log))
-                    File.Copy(nazwaPliku_Log, @"d:\KsiegaGosci.log.bak", overwrite: true);
+                    File.Copy(nazwaPliku_Log, nazwaPliku_Log + ".bak", overwrite: true);
 
                 // The writer is disposed after each line, so the file stays closed between events.
                 using (StreamWriter log = new StreamWriter(nazwaPliku_Log, append: true))
