@@ -74,17 +74,17 @@ namespace Zdjecia
                     string katalogNaMiniaturyDlaKategorii = Path.Combine(katalogNaMiniatury, DropDownList1.SelectedValue);
                     string nazwaPlikuMiniatury = "miniatura_" + Path.GetFileNameWithoutExtension(nazwaPliku) + ".jpg";
                     string ścieżkaPlikuMiniatury = Path.Combine(katalogNaMiniaturyDlaKategorii, nazwaPlikuMiniatury);
-                    string caałaŚcieżkaPlikuMiniatury = Server.MapPath(katalogNaMiniaturyDlaKategorii);
+                    string pełnaŚcieżkaKataloguMiniatur = Server.MapPath(katalogNaMiniaturyDlaKategorii);
 
                     //sprawdzamy czy istnieje podkatalog dla wybranej kategorii w katalogu wyeksponowanym światu 
                     //i jeżeli nie istnieje - tworzymy go
-                    if (!Directory.Exists(caałaŚcieżkaPlikuMiniatury)) Directory.CreateDirectory(caałaŚcieżkaPlikuMiniatury);
+                    if (!Directory.Exists(pełnaŚcieżkaKataloguMiniatur)) Directory.CreateDirectory(pełnaŚcieżkaKataloguMiniatur);
 
                     //tworzymy miniaturę zdjęcia
                     string pełnaŚcieżkaPlikuMiniatury = Server.MapPath(ścieżkaPlikuMiniatury);
                     int szerMiniatury;
                     int wysMiniatury;
-                    PrzygorujMiniature(CałaŚcieżkaPrzesłanegoPliku, pełnaŚcieżkaPlikuMiniatury, out szerMiniatury, out wysMiniatury);
+                    PrzygotujMiniature(CałaŚcieżkaPrzesłanegoPliku, pełnaŚcieżkaPlikuMiniatury, out szerMiniatury, out wysMiniatury);
                     Image1.ImageUrl = ścieżkaPlikuMiniatury;
                     Image1.Visible = true;
                     Label2.Visible = true;
@@ -126,7 +126,7 @@ namespace Zdjecia
                 Label1.Text = Label1.Text + "<BR><FONT COLOR=red>Musisz najpierw wybrać plik</FONT>";
             }
         }
-        private static void PrzygorujMiniature(string nazwaOryginalnegoPliku, string nazwaPlikuMiniatury, out int szerokość, out int wysokość)
+        private static void PrzygotujMiniature(string nazwaOryginalnegoPliku, string nazwaPlikuMiniatury, out int szerokość, out int wysokość)
         {
             //standardowe użycie biblioteki GDI+
             using (Bitmap orygBitmapa = new Bitmap(nazwaOryginalnegoPliku))

@@ -30,12 +30,12 @@ namespace Zdjecia
             }
 
             string rozszerzenie = Path.GetExtension(nazwaPlikuOryg);
-            string nwazaPlikuRel = "zdjecie" + idZdjecia + rozszerzenie;     //osobny plik dla każdego zdjęcia
+            string nazwaPlikuRel = "zdjecie" + idZdjecia + rozszerzenie;     //osobny plik dla każdego zdjęcia
 
             //kopia zdjęcia ze ścieżki bezwzględnej do katalogu bieżącej aplikacji
-            File.Copy(nazwaPlikuOryg, Server.MapPath(nwazaPlikuRel), true);
+            File.Copy(nazwaPlikuOryg, Server.MapPath(nazwaPlikuRel), true);
             
-            Response.Redirect(nwazaPlikuRel);
+            Response.Redirect(nazwaPlikuRel);
         }
     }
 }
