@@ -25,8 +25,7 @@ namespace Zegar
         {
             try
             {
-                var min = txtKoloryHex.Text;
-                Color kolor = ColorTranslator.FromHtml(min);
+                Color kolor = ColorTranslator.FromHtml(txtKoloryHex.Text);
                 txtKoloryHex.BackColor = kolor;
                 lblHexWynik.Text = string.Format("Czas zmiany {0}", DateTime.Now.ToLongTimeString());
             }
@@ -41,8 +40,7 @@ namespace Zegar
         {
             try
             {
-                var min = txtKoloryNazwa.Text;
-                Color kolor = Color.FromName(min);
+                Color kolor = Color.FromName(txtKoloryNazwa.Text);
                 txtKoloryNazwa.BackColor = kolor;
                 lblNazwaWynik.Text = string.Format("Czas zmiany {0}", DateTime.Now.ToLongTimeString());
             }

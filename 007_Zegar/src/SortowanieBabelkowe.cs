@@ -48,7 +48,7 @@ namespace Zegar
 
         private void Sortuj(int[] liczby)
         {
-            Int32 liczba_elementow = (Int32)liczby.Count();
+            Int32 liczba_elementow = liczby.Count();
 
             // Wykonaj przebieg przez tablice "ciuraj_w_lewo" 
             for (int ostatni = liczba_elementow - 1; ostatni >= 0; ostatni--)
