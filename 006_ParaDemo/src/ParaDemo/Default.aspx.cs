@@ -16,11 +16,11 @@ namespace ParaDemo
         {
             // One Random instance feeds every pair; creating a new one per call in a tight loop
             // could repeat the same time-based seed and produce identical numbers.
-            Random poWitor = new Random();
+            Random los = new Random();
             Para.Para<int>[] tabPar = new Para.Para<int>[10];
             for (int i = 0; i < tabPar.Length; i++)
                 tabPar[i] =
-                new Para.Para<int>(poWitor.Next(10), poWitor.Next(10));
+                new Para.Para<int>(los.Next(10), los.Next(10));
             // Each list is rebuilt by string concatenation and appended to Label1.Text, so the
             // label shows all six lists in order after one click.
             string pomStr = "";
@@ -36,11 +36,9 @@ namespace ParaDemo
             Label1.Text += "<B>Para&lt;int&gt; po sortowaniu</B><BR>" + pomStr;
 
             Para.Para<double>[] tabPard = new Para.Para<double>[10];
-            // The bound comes from tabPar, not tabPard; it works only because both arrays hold ten
-            // elements.
-            for (int i = 0; i < tabPar.Length; i++)
+            for (int i = 0; i < tabPard.Length; i++)
                 tabPard[i] =
-                new Para.Para<double>(poWitor.NextDouble(), poWitor.NextDouble());
+                new Para.Para<double>(los.NextDouble(), los.NextDouble());
             string pomStrD = "";
             foreach (Para.Para<double> para in tabPard)
                 pomStrD += para.ToString() + "<BR>";
@@ -65,10 +63,10 @@ new Para.Para<string>("Asimov", "Isaac"),
 new Para.Para<string>("Niven", "Larry"),
 new Para.Para<string>("Herbert", "Frank")};
 
-            var strii = "";
+            var pomStrS = "";
             foreach (Para.Para<string> para in tabPars)
-                strii += para.ToString() + "<BR>";
-            Label1.Text += "<P><B>Para&lt;string&gt;</B><BR>" + strii;
+                pomStrS += para.ToString() + "<BR>";
+            Label1.Text += "<P><B>Para&lt;string&gt;</B><BR>" + pomStrS;
             // Strings compare culture-sensitively here, so "Le Guin" and "Lem" are ordered by the
             // current culture's rules rather than by raw code points.
             Array.Sort(tabPars);
