@@ -200,7 +200,7 @@ namespace JezykCS
 		// Metoda z przekazywanymi argumentami
 		void zakresDouble(ref double min, out double max)
 		{
-			// With ref, the caller must assign min before the call, as done on 197. With out, this
+			// With ref, the caller must assign min before the call, as Button7_Click does. With out, this
 			// method must assign max before it returns.
 			min = Double.MinValue;
 			max = Double.MaxValue;
@@ -318,7 +318,7 @@ namespace JezykCS
 		#region Przykłady dotyczące komunikatów
 
 		/// <summary>
-		/// Wyświetla komunikat poprzez wygenerowanie odpowiedniego niejawnego skryptu JavaSkrypt (skrypt client-side).
+		/// Wyświetla komunikat poprzez wygenerowanie odpowiedniego niejawnego skryptu JavaScript (skrypt client-side).
 		/// Rozwiązanie to jest zalecane w nowszych wersjach ASP.NET.
 		/// </summary>
 		/// <param name="komunikat">
@@ -1028,16 +1028,16 @@ namespace JezykCS
 
 			// Single throws unless exactly one person matches. The adult ages are 39, 29, 26 and
 			// 26, so only age 39 matches.
-			Osoba najmlodszaOsoba =
+			Osoba najstarszaOsoba =
 				listaOsobPelnoletnich.Single<Osoba>(osoba1 => osoba1.Wiek ==
 					listaOsobPelnoletnich.Max(osoba => osoba.Wiek));
 
-			Label8.Text += "<p>Najstarsza osoba: " + najmlodszaOsoba.Imię + " " +
-				najmlodszaOsoba.Nazwisko + " (" + najmlodszaOsoba.Wiek + ")";
+			Label8.Text += "<p>Najstarsza osoba: " + najstarszaOsoba.Imię + " " +
+				najstarszaOsoba.Nazwisko + " (" + najstarszaOsoba.Wiek + ")";
 
-			// Every adult is at least 26, so sg is true. Any over the whole list is also true.
-			bool sg = listaOsobPelnoletnich.All(osoba => osoba.Wiek > 18);
-			bool jk1 = listaOsob.Any(osoba => osoba.Wiek > 18);
+			// Every adult is at least 26, so wszyscyPowyzej18 is true. Any over the whole list is also true.
+			bool wszyscyPowyzej18 = listaOsobPelnoletnich.All(osoba => osoba.Wiek > 18);
+			bool ktosPowyzej18 = listaOsob.Any(osoba => osoba.Wiek > 18);
 
 			var listaOsobPogrupowanych = listaOsob.GroupBy(osoba => osoba.Nazwisko)
 				.Select(grupa => grupa);
