@@ -35,7 +35,7 @@ public class Wpisy
 		try
 		{
 			var xd = XDocument.Load(nazwaPlikuXml);
-			var wpisy1 =
+			var wczytaneWpisy =
 				from wpis in xd.Descendants("Wpis")
 				select new Wpis
 				{
@@ -45,7 +45,7 @@ public class Wpisy
 					AdresIP = wpis.Element("AdresIP").Value
 				};
 			wpisy.Clear();
-			wpisy.AddRange(wpisy1);
+			wpisy.AddRange(wczytaneWpisy);
 			return true;
 		}
 		catch { return false; }
